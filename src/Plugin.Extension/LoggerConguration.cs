@@ -1,0 +1,19 @@
+using Serilog;
+using Serilog.Configuration;
+using Plugin.Extension.LogEventSinks;
+using System;
+
+namespace Plugin.Extension
+{
+    public static class LoggerSinkConfigurationExtensions
+    {
+        public static LoggerConfiguration IikoSink(
+            this LoggerSinkConfiguration loggerConfiguration,
+            IFormatProvider formatProvider = null)
+        {
+            var sink = new IikoSink(formatProvider);
+            var config = loggerConfiguration.Sink(sink);
+            return config;
+        }
+    }
+}
