@@ -13,18 +13,21 @@ namespace Plugin.Extension.Tests
         {
             var output = new StringWriter();
             Console.SetOut(output);
-            var logger = new LoggerConfiguration()
+            var logger = new LoggerConfiguration().MinimumLevel.Debug()
                 .WriteTo.IikoSink(new NumberFormatInfo { NumberDecimalSeparator = "," })
                 .CreateLogger();
 
             logger.Information("Total {Total}", 1.5);
             logger.Error("Failed");
             logger.Error(new InvalidOperationException("Boom"), "Crashed");
-            logger.Fatal("Stopped");
+            logger.Warning("Slow");
+            logger.Debug("Step");
+            logger.Fatal(new InvalidOperationException("Down"), "Stopped");
 
             Assert.Equal(
                 string.Join(Environment.NewLine, "INFO Total 1,5", "ERROR Failed", "ERROR Crashed",
-                    "System.InvalidOperationException: Boom", "WARN Stopped", ""),
+                    "System.InvalidOperationException: Boom", "WARN Slow", "INFO Step", "ERROR Stopped",
+                    "System.InvalidOperationException: Down", ""),
                 output.ToString());
         }
     }
