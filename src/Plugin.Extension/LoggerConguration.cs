@@ -11,9 +11,7 @@ namespace Plugin.Extension
             this LoggerSinkConfiguration loggerConfiguration,
             IFormatProvider formatProvider = null)
         {
-            var sink = new IikoSink(formatProvider);
-            var config = loggerConfiguration.Sink(sink);
-            return config;
+            return loggerConfiguration.Sink(new IikoSink(formatProvider));
         }
     }
 }
